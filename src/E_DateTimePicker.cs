@@ -116,7 +116,7 @@ namespace CoreApp.Design.CommonCtl
             get { return _BindField; }
         }
 
-        ReturnPropertys _DefaultReturnProperty = ReturnPropertys.Value;
+        ReturnPropertys _DefaultReturnProperty = ReturnPropertys.EditorValue;
         [Category("自定义属性")]//描述该属性在属性编辑器的归类
         public ReturnPropertys DefaultReturnProperty
         {
