@@ -209,6 +209,9 @@ namespace CoreApp.Design.CommonCtl
 			this.ultraComboEditor1.Size = new System.Drawing.Size(121, 21);
 			this.ultraComboEditor1.TabIndex = 2;
 			this.ultraComboEditor1.ValueChanged += new System.EventHandler(this.ultraComboEditor1_ValueChanged);
+			this.ultraComboEditor1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ultraComboEditor1_KeyPress);
+			this.ultraComboEditor1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ultraComboEditor1_KeyUp);
+			this.ultraComboEditor1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ultraComboEditor1_KeyDown);
 			// 
 			// Q_ComboBox
 			// 
