@@ -160,9 +160,9 @@ namespace CoreApp.Design.CommonCtl
         public object EditorValue
         {
             // The value round-trips as text: the getter returns the string, and the setter stores
-            // value.ToString().
+            // value.ToString(); null clears the text.
             get { return textBox1.Text; }
-            set { textBox1.Text = value.ToString(); }
+            set { textBox1.Text = value?.ToString(); }
         }
         [System.ComponentModel.Category("自定义属性")]
         public BorderStyle EditorBorderStyle

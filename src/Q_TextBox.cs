@@ -74,9 +74,9 @@ namespace CoreApp.Design.CommonCtl
 		{
 			set
 			{
-                // The value must not be null, since ToString is called on it; the getter always
+                // A null value clears the text; the getter always
                 // returns the text as a string.
-                this.textBox1.Text = value.ToString();
+                this.textBox1.Text = value?.ToString();
 			}
 			get
 			{return this.textBox1.Text;}

@@ -73,6 +73,8 @@ namespace CoreApp.Design.CommonCtl.Tests
             Assert.Equal("abc", box.Text);
             ctl.EditorValue = 42;
             Assert.Equal("42", ctl.EditorValue);
+            ctl.EditorValue = null;
+            Assert.Equal("", box.Text);
             ctl.MaxLength = 5;
             ctl.EditorBorderStyle = BorderStyle.None;
             Assert.Equal(5, box.MaxLength);
