@@ -55,7 +55,7 @@ namespace CoreApp.Design.CommonCtl
         private KeyEventHandler EditorKeyUpEventHandle;
         private EventHandler TextChangedEventHandle;
         private string _bindField;
-        private ReturnPropertys _z_DefaultReturnProperty = ReturnPropertys.EditorText;
+        private ReturnPropertys _defaultReturnProperty = ReturnPropertys.EditorText;
         #endregion
         #region override method
         protected override void Dispose(bool disposing)
@@ -199,11 +199,11 @@ namespace CoreApp.Design.CommonCtl
         {
             get
             {
-                return _z_DefaultReturnProperty;
+                return _defaultReturnProperty;
             }
             set
             {
-                _z_DefaultReturnProperty = value;
+                _defaultReturnProperty = value;
             }
         }
         public int MaxLength
@@ -316,9 +316,9 @@ namespace CoreApp.Design.CommonCtl
         private KeyPressEventHandler EditorKeyPressEventHandle;
         private KeyEventHandler EditorKeyUpEventHandle;
         private EventHandler ValueChangedEventHandle;
-        private string _z_EditorText;
+        private string _editorText;
         private string _bindField;
-        private ReturnPropertys _z_DefaultReturnProperty = ReturnPropertys.EditorText;
+        private ReturnPropertys _defaultReturnProperty = ReturnPropertys.EditorText;
         #endregion
         #region override method
         protected override void Dispose(bool disposing)
@@ -423,8 +423,8 @@ namespace CoreApp.Design.CommonCtl
         {
             // Held apart from the date editor: setting it does not change the date, and picking a
             // date does not update it.
-            get { return _z_EditorText; }
-            set { _z_EditorText = value; }
+            get { return _editorText; }
+            set { _editorText = value; }
         }
         [System.ComponentModel.Category("自定义属性")]
         public object EditorValue
@@ -463,11 +463,11 @@ namespace CoreApp.Design.CommonCtl
         {
             get
             {
-                return _z_DefaultReturnProperty;
+                return _defaultReturnProperty;
             }
             set
             {
-                _z_DefaultReturnProperty = value;
+                _defaultReturnProperty = value;
             }
         }
         [System.ComponentModel.Browsable(false)]
@@ -574,7 +574,7 @@ namespace CoreApp.Design.CommonCtl
         private KeyEventHandler EditorKeyUpEventHandle;
         private EventHandler ValueChangedEventHandle;
         private string _bindField;
-        private ReturnPropertys _z_DefaultReturnProperty = ReturnPropertys.EditorText;
+        private ReturnPropertys _defaultReturnProperty = ReturnPropertys.EditorText;
         #endregion
         #region override method
         protected override void Dispose(bool disposing)
@@ -719,11 +719,11 @@ namespace CoreApp.Design.CommonCtl
         {
             get
             {
-                return _z_DefaultReturnProperty;
+                return _defaultReturnProperty;
             }
             set
             {
-                _z_DefaultReturnProperty = value;
+                _defaultReturnProperty = value;
             }
         }
         [System.ComponentModel.Browsable(false)]
